@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[RequireComponent(typeof(GUITexture))]
+public class NitroButton : MonoBehaviour
+{
+    private CarControl m_Car;
+    public GameObject NitroBoostButton;
+    public Texture2D NitroNot;
+    public Texture2D NitroTexture;
+    private int touchCount;
+
+    public virtual void Update()
+    {
+        var i = 0;
+        Touch touch = new Touch();
+        // touch keeps its value after the loop, so the release check below looks only at the
+        // highest-index touch, or at a default Touch when there are no touches.
+        for (; i < Input.touchCount; i++)
+        {
+            touch = Input.GetTouch(i);
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            {
+                // Replaces the car's velocity outright with 32 units/s along its forward axis.
+                CarMain.m_Car.rigidbody.velocity = CarMain.m_Car.rigidbody.transform.TransformDirection(Vector3.forward*32f);
+                this.touchCount++;
+                this.guiTexture.texture = this.NitroNot;
+            }
+        }
+        if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+        {
+            this.guiTexture.texture = this.NitroTexture;
+            this.NitroBoostButton.gameObject.SetActive(false);
+        }
+    }
+}

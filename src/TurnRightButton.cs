@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+[Serializable]
+[RequireComponent(typeof(GUITexture))]
+public class TurnRightButton : MonoBehaviour
+{
+	private int touchCount;
+
+	public Texture2D TurnRightTexture;
+
+	public Texture2D TurnRightNot;
+
+	public virtual void Update()
+	{
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
+			{
+				touchCount++;
+				guiTexture.texture = TurnRightTexture;
+				CarMain.AxisH = 1f;
+			}
+			else
+			{
+				guiTexture.texture = TurnRightNot;
+			}
+			CarMain.AxisH = 0f;
+		}
+	}
+}
