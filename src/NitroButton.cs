@@ -13,13 +13,9 @@ public class NitroButton : MonoBehaviour
 
     public virtual void Update()
     {
-        var i = 0;
-        Touch touch = new Touch();
-        // touch keeps its value after the loop, so the release check below looks only at the
-        // highest-index touch, or at a default Touch when there are no touches.
-        for (; i < Input.touchCount; i++)
+        for (var i = 0; i < Input.touchCount; i++)
         {
-            touch = Input.GetTouch(i);
+            var touch = Input.GetTouch(i);
             if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
             {
                 // Replaces the car's velocity outright with 32 units/s along its forward axis.
@@ -27,11 +23,11 @@ public class NitroButton : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.NitroNot;
             }
-        }
-        if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
-        {
-            this.guiTexture.texture = this.NitroTexture;
-            this.NitroBoostButton.gameObject.SetActive(false);
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            {
+                this.guiTexture.texture = this.NitroTexture;
+                this.NitroBoostButton.gameObject.SetActive(false);
+            }
         }
     }
 }

@@ -19,16 +19,14 @@ public class PaintBlue : MonoBehaviour
             if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
             {
                 object j;
-                // The loop runs once per child of this transform. Each pass tests this object's
-                // own name and, when it is "CarBodyColour", sets this object's material to red.
-                // With no children, nothing is recoloured.
-                var enumerator = UnityRuntimeServices.GetEnumerator(this.transform);
+                // Colours blue the child of CarRed named CarBodyColour.
+                var enumerator = UnityRuntimeServices.GetEnumerator(this.CarRed.transform);
                 while (enumerator.MoveNext())
                 {
                     j = enumerator.Current;
-                    if (this.name == "CarBodyColour")
+                    if (((Transform) j).name == "CarBodyColour")
                     {
-                        this.renderer.material.color = Color.red;
+                        ((Transform) j).renderer.material.color = Color.blue;
                     }
                 }
                 this.touchCount++;

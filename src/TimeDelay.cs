@@ -3,14 +3,19 @@ using UnityEngine;
 [Serializable]
 public class TimeDelay : MonoBehaviour
 {
-	private int seconds = 5;
+	private float seconds = 5;
 
 	public GameObject NitroBoostButton;
 
-	public virtual void Start()
+	// It sits on the nitro button, so the 5 s start again each time the button is shown.
+	public virtual void OnEnable()
 	{
-		// Start runs only once. With seconds = 5 and a 0.016 delta, the result truncates to 4.
-		seconds = (int)((float)seconds - 1f * Time.deltaTime);
+		seconds = 5;
+	}
+
+	public virtual void Update()
+	{
+		seconds = seconds - 1f * Time.deltaTime;
 		if (seconds <= 0)
 		{
 			NitroBoostButton.gameObject.SetActive(false);

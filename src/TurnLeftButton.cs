@@ -19,16 +19,13 @@ public class TurnLeftButton : MonoBehaviour
 			{
 				touchCount++;
 				guiTexture.texture = TurnLeftTexture;
-				// The axis is set here, but line 146 overwrites it to 1 for every touch in either
-				// branch.
+				CarMain.AxisH = -1f;
+			}
+			else if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
+			{
+				guiTexture.texture = TurnLeftNot;
 				CarMain.AxisH = 0f;
 			}
-			else
-			{
-				// Any other touch, including one elsewhere on screen, shows the released texture.
-				guiTexture.texture = TurnLeftNot;
-			}
-			CarMain.AxisH = 1f;
 		}
 	}
 }

@@ -21,11 +21,11 @@ public class TurnRightButton : MonoBehaviour
 				guiTexture.texture = TurnRightTexture;
 				CarMain.AxisH = 1f;
 			}
-			else
+			else if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
 			{
 				guiTexture.texture = TurnRightNot;
+				CarMain.AxisH = 0f;
 			}
-			CarMain.AxisH = 0f;
 		}
 	}
 }
