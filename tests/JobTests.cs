@@ -138,10 +138,11 @@ public class JobTests
     public void ExitVehicleSwitchesToThePlayerAtTheExit()
     {
         var names = "VehicleEngine MyVehicleCamera MyPlayer FpsControls ExitVehicleButton Driver MovePlayer ControlsF35".Split(' ');
+        string States() => string.Join(" ", names.Select(name => Shown(name) ? "on" : "off"));
         Scene.Run("key r");
-        Assert.Equal("off off on on on on off on", string.Join(" ", names.Select(name => Shown(name) ? "on" : "off")));
+        Assert.Equal("off off on on on on off on", States());
         Scene.Run("click 10 10");
-        Assert.Equal("off off on on off off on off", string.Join(" ", names.Select(name => Shown(name) ? "on" : "off")));
+        Assert.Equal("off off on on off off on off", States());
         Assert.Equal(new Vector3(5f, 0f, 2f), Scene.Find("MyPlayer").transform.position);
         // MovePlayerCar puts the player at the exit when it is disabled too.
         Scene.Find("VehicleExit").transform.position = new Vector3(1f, 2f, 3f);
