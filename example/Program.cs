@@ -84,6 +84,13 @@ public static class Scene
             if (o.activeSelf) o.SendMessage(message);
     }
 
+    // One frame: Update on every active object, then FixedUpdate.
+    static void Frame()
+    {
+        Send("Update");
+        Send("FixedUpdate");
+    }
+
     static float Number(string word) => float.Parse(word, NumberStyles.Float, CultureInfo.InvariantCulture);
 
     /// <summary>What the output shows of the scene, by object and property.</summary>
@@ -127,8 +134,7 @@ public static class Scene
                 case "touch":
                     for (var i = 1; i < words.Length; i += 3)
                         Input.touches.Add(new Touch { phase = Enum.Parse<TouchPhase>(words[i], true), position = new Vector2(Number(words[i + 1]), Number(words[i + 2])) });
-                    Send("Update");
-                    Send("FixedUpdate");
+                    Frame();
                     break;
                 case "click":
                     GUI.click = new Vector2(Number(words[1]), Number(words[2]));
@@ -149,11 +155,7 @@ public static class Scene
                     Find("CarRed").SendMessage("OnCollisionEnter", new Collision { relativeVelocity = new Vector3(0f, 0f, Number(words[1])) });
                     break;
                 case "wait":
-                    for (var left = Number(words[1]); left > 0f; left -= Time.deltaTime)
-                    {
-                        Send("Update");
-                        Send("FixedUpdate");
-                    }
+                    for (var left = Number(words[1]); left > 0f; left -= Time.deltaTime) Frame();
                     break;
                 default:
                     return new List<string> { "cannot read: " + line };
