@@ -133,7 +133,7 @@ public static class Scene
             {
                 case "touch":
                     for (var i = 1; i < words.Length; i += 3)
-                        Input.touches.Add(new Touch { phase = Enum.Parse<TouchPhase>(words[i], true), position = new Vector2(Number(words[i + 1]), Number(words[i + 2])) });
+                        Input.touches.Add(new Touch { fingerId = i / 3, phase = Enum.Parse<TouchPhase>(words[i], true), position = new Vector2(Number(words[i + 1]), Number(words[i + 2])) });
                     Frame();
                     break;
                 case "click":

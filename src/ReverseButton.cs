@@ -8,6 +8,7 @@ public class ReverseButton : MonoBehaviour
     public Texture2D ReverseNot;
     public Texture2D ReverseTexture;
     private int touchCount;
+    private int fingerId = -1;
 
     public virtual void Update()
     {
@@ -16,14 +17,16 @@ public class ReverseButton : MonoBehaviour
             var touch = Input.GetTouch(i);
             if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
             {
-                // The vertical axis stays at -1 until a touch ends inside this button. A release
-                // outside the button leaves it reversing.
+                // The vertical axis stays at -1 until a touch ends inside this button or the finger
+                // that pressed it lifts.
                 CarMain.AxisV = -1;
+                this.fingerId = touch.fingerId;
                 this.touchCount++;
                 this.guiTexture.texture = this.ReverseTexture;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && (this.guiTexture.HitTest((Vector3) touch.position) || (touch.fingerId == this.fingerId)))
             {
+                this.fingerId = -1;
                 this.guiTexture.texture = this.ReverseNot;
                 CarMain.AxisV = 0;
             }

@@ -5,6 +5,7 @@ using UnityEngine;
 public class SteerLeftButton : MonoBehaviour {
 	
 	int touchCount; //How many people are interacting with this button
+	int fingerId = -1; //The finger that pressed this button, -1 when none
 	public Texture2D SteerLeftTexture; //Default Steer Left Texture
 	public Texture2D SteerLeftNot; //Steer Left Texture when being used.  
 	
@@ -21,14 +22,14 @@ public class SteerLeftButton : MonoBehaviour {
 				// AxisH is shared through CarMain, so whichever script writes it last in a frame
 				// wins.
 				CarMain.AxisH = -1;
+				fingerId = touch.fingerId;
 				touchCount = touchCount + 1;
 				guiTexture.texture = SteerLeftNot;
 			}
 						
 			//When a finger RELEASES in the box, swap back to the default texture and reset AxisH. 			
-			else if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)) {
-					// Only a release inside the button resets steering, so a finger that slides
-					// off and lifts elsewhere leaves AxisH at -1.
+			else if (touch.phase == TouchPhase.Ended && (guiTexture.HitTest(touch.position) || touch.fingerId == fingerId)) {
+					fingerId = -1;
 					guiTexture.texture = SteerLeftTexture;
 					CarMain.AxisH = 0;
 			}

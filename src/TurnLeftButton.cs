@@ -6,6 +6,8 @@ public class TurnLeftButton : MonoBehaviour
 {
 	private int touchCount;
 
+	private int fingerId = -1;
+
 	public Texture2D TurnLeftTexture;
 
 	public Texture2D TurnLeftNot;
@@ -18,11 +20,13 @@ public class TurnLeftButton : MonoBehaviour
 			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 				touchCount++;
+				fingerId = touch.fingerId;
 				guiTexture.texture = TurnLeftTexture;
 				CarMain.AxisH = -1f;
 			}
-			else if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
+			else if (touch.phase == TouchPhase.Ended && (guiTexture.HitTest(touch.position) || touch.fingerId == fingerId))
 			{
+				fingerId = -1;
 				guiTexture.texture = TurnLeftNot;
 				CarMain.AxisH = 0f;
 			}

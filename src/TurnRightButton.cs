@@ -6,6 +6,8 @@ public class TurnRightButton : MonoBehaviour
 {
 	private int touchCount;
 
+	private int fingerId = -1;
+
 	public Texture2D TurnRightTexture;
 
 	public Texture2D TurnRightNot;
@@ -18,11 +20,13 @@ public class TurnRightButton : MonoBehaviour
 			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 				touchCount++;
+				fingerId = touch.fingerId;
 				guiTexture.texture = TurnRightTexture;
 				CarMain.AxisH = 1f;
 			}
-			else if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
+			else if (touch.phase == TouchPhase.Ended && (guiTexture.HitTest(touch.position) || touch.fingerId == fingerId))
 			{
+				fingerId = -1;
 				guiTexture.texture = TurnRightNot;
 				CarMain.AxisH = 0f;
 			}

@@ -215,6 +215,7 @@ namespace UnityEngine
     {
         public TouchPhase phase;
         public Vector2 position;
+        public int fingerId;
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

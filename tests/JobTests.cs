@@ -23,6 +23,12 @@ public class JobTests
         Assert.Equal(-90f / 64f, Car.localEulerAngles.y);
         Scene.Run("touch ended 80 80");
         Assert.Equal((0f, "SteerLeftTexture"), (CarMain.AxisH, Texture("SteerLeftButton")));
+        // Another finger's release keeps the steering; the pressing finger's release off the button ends it.
+        Scene.Run("touch began 80 80 began 700 600");
+        Scene.Run("touch stationary 80 80 ended 700 600");
+        Assert.Equal(-1f, CarMain.AxisH);
+        Scene.Run("touch ended 700 600");
+        Assert.Equal((0f, "SteerLeftTexture"), (CarMain.AxisH, Texture("SteerLeftButton")));
         Scene.Run("touch began 220 80");
         Assert.Equal((-1f, "TurnLeftTexture"), (CarMain.AxisH, Texture("TurnLeftButton")));
         Scene.Run("touch ended 220 80");
@@ -40,6 +46,9 @@ public class JobTests
         Assert.Equal((-1f, -10f / 64f), (CarMain.AxisV, Velocity.z));
         Scene.Run("touch ended 500 80");
         Assert.Equal((0f, -10f / 64f), (CarMain.AxisV, Velocity.z));
+        Scene.Run("touch began 500 80");
+        Scene.Run("touch ended 700 600");
+        Assert.Equal((0f, "ReverseNot"), (CarMain.AxisV, Texture("ReverseButton")));
     }
 
     [Fact]
