@@ -21,14 +21,14 @@ public class LockCameraButton : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 this.CamFreeViewScriptBus.gameObject.SetActive(false);
                 this.CamFreeViewScriptCar.gameObject.SetActive(false);
                 this.touchCount++;
                 this.guiTexture.texture = this.LockCameraPressed;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.LockCameraTexture;
             }

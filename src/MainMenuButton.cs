@@ -19,13 +19,13 @@ public class MainMenuButton : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 this.InGameMenu.gameObject.SetActive(true);
                 this.touchCount++;
                 this.guiTexture.texture = this.MainMenuPressed;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.MainMenuTexture;
             }

@@ -16,7 +16,7 @@ public class PaintBlue : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 object j;
                 // Colours blue the child of CarRed named CarBodyColour.
@@ -32,7 +32,7 @@ public class PaintBlue : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.PaintBlueNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.PaintBlueTexture;
             }

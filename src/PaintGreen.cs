@@ -15,7 +15,7 @@ public class PaintGreen : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 // renderer.material gives CarRed its own material instance, so only CarRed turns
                 // green, not other objects sharing that material. CarRed needs a renderer.
@@ -23,7 +23,7 @@ public class PaintGreen : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.PaintGreenNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.PaintGreenTexture;
             }

@@ -15,7 +15,7 @@ public class PaintRed : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 // Recolours CarRed's own material instance to red on each new touch. Other objects
                 // using the same shared material keep their colour.
@@ -23,7 +23,7 @@ public class PaintRed : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.PaintRedNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.PaintRedTexture;
             }

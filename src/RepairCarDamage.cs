@@ -14,7 +14,7 @@ public class RepairCarDamage : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 // "as" yields null when the car has no CarDamage. The Unity bool check then skips
                 // DoBounce, also for a destroyed component, while the texture still switches.
@@ -26,7 +26,7 @@ public class RepairCarDamage : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.RepairDamageNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.RepairDamageTexture;
             }

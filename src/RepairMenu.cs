@@ -15,7 +15,7 @@ public class RepairMenu : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 // Sets CarRed's material instance to blue on every new touch inside the button.
                 // CarRed must have a renderer.
@@ -23,7 +23,7 @@ public class RepairMenu : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.RepairMenuNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.RepairMenuTexture;
             }

@@ -15,7 +15,7 @@ public class ReverseButton : MonoBehaviour
         for (var i = 0; i < Input.touchCount; i++)
         {
             var touch = Input.GetTouch(i);
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 // The vertical axis stays at -1 until a touch ends inside this button or the finger
                 // that pressed it lifts.
@@ -24,7 +24,7 @@ public class ReverseButton : MonoBehaviour
                 this.touchCount++;
                 this.guiTexture.texture = this.ReverseTexture;
             }
-            else if ((touch.phase == TouchPhase.Ended) && (this.guiTexture.HitTest((Vector3) touch.position) || (touch.fingerId == this.fingerId)))
+            else if ((touch.phase == TouchPhase.Ended) && (this.guiTexture.HitTest(touch.position) || (touch.fingerId == this.fingerId)))
             {
                 this.fingerId = -1;
                 this.guiTexture.texture = this.ReverseNot;

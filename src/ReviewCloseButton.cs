@@ -17,13 +17,13 @@ public class ReviewCloseButton : MonoBehaviour
             var touch = Input.GetTouch(i);
             // Hides the review prompt as soon as a touch begins here. A tap that also ends inside
             // the button increments touchCount twice.
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 this.ReviewButton.gameObject.SetActive(false);
                 this.touchCount++;
                 this.guiTexture.texture = this.CloseReviewNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.CloseReviewTexture;
                 this.touchCount++;

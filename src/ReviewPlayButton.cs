@@ -17,14 +17,14 @@ public class ReviewPlayButton : MonoBehaviour
             var touch = Input.GetTouch(i);
             // A new touch opens the store page and hides the prompt at once. A tap that starts and
             // ends inside the button increments touchCount twice.
-            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest((Vector3) touch.position))
+            if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.TaldeRo.StuntCarDriving3D");
                 this.ReviewButton.gameObject.SetActive(false);
                 this.touchCount++;
                 this.guiTexture.texture = this.PlayReviewNot;
             }
-            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest((Vector3) touch.position))
+            else if ((touch.phase == TouchPhase.Ended) && this.guiTexture.HitTest(touch.position))
             {
                 this.guiTexture.texture = this.PlayReviewTexture;
                 this.touchCount++;
