@@ -51,7 +51,7 @@ public class TestButtonGUI : MonoBehaviour
 	{
 		// On an 840 px wide screen the button is 120 px wide and sits at x = 715. Pressing it does
 		// nothing.
-		if (GUI.Button(new Rect((float)(Screen.width - Screen.width / 7 - 5), 5f, (float)(Screen.width / 7), (float)Screen.height / 5.5f), "Test"))
+		if (GUI.Button(new Rect(Screen.width - Screen.width / 7 - 5, 5f, Screen.width / 7, Screen.height / 5.5f), "Test"))
 		{
 		}
 	}

@@ -24,7 +24,7 @@ public class TurnLeftButtonGUI : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Both buttons are 100 px square and only 40 px apart horizontally, so they overlap.
-		if (GUI.Button(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), 100f, 100f), ButtonName))
+		if (GUI.Button(new Rect(Screen.width / 2, Screen.height / 2, 100f, 100f), ButtonName))
 		{
 			Vector3 leftAngles = FrontLeftWheel.localEulerAngles;
 			// X and Z are copied from the current angles so that only the steering angle changes.
@@ -34,7 +34,7 @@ public class TurnLeftButtonGUI : MonoBehaviour
 			rightAngles.y = -40f;
 			FrontRightWheel.localEulerAngles = rightAngles;
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + 40), (float)(Screen.height / 2), 100f, 100f), ButtonName2))
+		if (GUI.Button(new Rect(Screen.width / 2 + 40, Screen.height / 2, 100f, 100f), ButtonName2))
 		{
 			Vector3 leftAngles = FrontLeftWheel.localEulerAngles;
 			leftAngles.y = 40f;

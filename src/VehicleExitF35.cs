@@ -58,7 +58,7 @@ public class VehicleExitF35 : MonoBehaviour
 	{
 		// With the defaults (offset 200), the button's origin is 200 px left of and above a tenth
 		// of the screen. On screens under 2000 px wide, part of it lies off screen.
-		if (GUI.Button(new Rect((float)(Screen.width / 10 - Button1Hor), (float)(Screen.height / 10 - Button1Ver), (float)GuiWidth, (float)GuiHeight), ExitVehicleText))
+		if (GUI.Button(new Rect(Screen.width / 10 - Button1Hor, Screen.height / 10 - Button1Ver, GuiWidth, GuiHeight), ExitVehicleText))
 		{
 			VehicleEngine.gameObject.SetActive(false);
 			MyVehicleCamera.gameObject.SetActive(false);
