@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 [RequireComponent(typeof(GUITexture))]
@@ -18,15 +17,12 @@ public class PaintBlue : MonoBehaviour
             var touch = Input.GetTouch(i);
             if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
             {
-                object j;
                 // Colours blue the child of CarRed named CarBodyColour.
-                var enumerator = UnityRuntimeServices.GetEnumerator(this.CarRed.transform);
-                while (enumerator.MoveNext())
+                foreach (Transform child in this.CarRed.transform)
                 {
-                    j = enumerator.Current;
-                    if (((Transform) j).name == "CarBodyColour")
+                    if (child.name == "CarBodyColour")
                     {
-                        ((Transform) j).renderer.material.color = Color.blue;
+                        child.renderer.material.color = Color.blue;
                     }
                 }
                 this.touchCount++;

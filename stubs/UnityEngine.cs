@@ -276,11 +276,3 @@ namespace UnityEngine
         public static void OpenURL(string url) => requested.Add("OpenURL " + url);
     }
 }
-
-namespace UnityScript.Lang
-{
-    public static class UnityRuntimeServices
-    {
-        public static IEnumerator GetEnumerator(object obj) => ((IEnumerable) obj).GetEnumerator();
-    }
-}
