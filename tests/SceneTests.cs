@@ -2,12 +2,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test a job of shared/JOBS.md (jobs 1 to 11), each through the scene that example/ builds and
+// One test for each thing a player can do, each through the scene that example/ builds and
 // the commands it reads, as a player drives it. The scripts share static state (CarMain, Input),
 // so the tests stay in this one class, which xunit runs one at a time; each builds a new scene.
-public class JobTests
+public class SceneTests
 {
-    public JobTests() => Scene.Build();
+    public SceneTests() => Scene.Build();
 
     static bool Shown(string name) => Scene.Find(name).activeSelf;
     static string Texture(string name) => Scene.Find(name).GetComponent<GUITexture>().texture.name;
